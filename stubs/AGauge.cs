@@ -1,0 +1,2 @@
+// Stand-in for the AGauge control library.
+namespace AGauge { }
