@@ -2,10 +2,13 @@ using AGauge;
 
 using System;
 using System.ComponentModel.Design;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Runtime;
 using System.Runtime.ExceptionServices;
 using System.Runtime.Remoting.Messaging;
@@ -82,4 +85,39 @@ namespace TjalstavConsole
         public float depth { get; set; }
         public float temp { get; set; }
     }
+
+  class Program
+  {
+    static void Main(string[] args)
+    {
+      Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
+      string command = args.Length > 1 ? args[0] : "";
+      if (command == "rods")
+        foreach (StavData stav in Read<StavData[]>(args[1]))
+          Log.Information("Rod {@Stav}", stav);
+      else if (command == "report")
+      {
+        TempMatningar report = Read<TempMatningar>(args[1]);
+        Log.Information("{Matplats}, battery {Batt}", report.MATPLATS, report.BATT);
+        DateTime now = DateTime.Now;
+        Save(report.values.Select(v => new TjalData { TimeStamp = now, Depth = v.depth, Temp = v.temp }));
+      }
+      else if (command == "points")
+        Save(Read<StavDataPoint[]>(args[1]).Select(p => new TjalData { TimeStamp = p.TimeStamp, Depth = p.Depth, Temp = (double)p.Temp }));
+      else
+        Log.Information("Usage: TjalstavConsole report|points|rods FILE");
+    }
+
+    static T Read<T>(string file) =>
+      JsonSerializer.Deserialize<T>(File.ReadAllText(file), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
+
+    static void Save(IEnumerable<TjalData> rows)
+    {
+      using (var db = new TjalDataEntities())
+      {
+        db.TjalDatas.AddRange(rows);
+        Log.Information("Saved {Count} readings", db.SaveChanges());
+      }
+    }
+  }
 }
